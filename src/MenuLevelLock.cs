@@ -174,7 +174,7 @@ public class MenuLevelLock : MonoBehaviour {
             level8Collider.active = true;
 
         }
-        else if (levelReached8 == 0)
+        else if (levelReached7 == 0)
         {
             level8Unlocked.enabled = false;
             level8Locked.enabled = true;

@@ -73,6 +73,15 @@ public class Tests
     }
 
     [Fact]
+    public void ClearingStage7OpensStage8()
+    {
+        Clear(7);
+        AssertStages(8);
+        ClickStage(8);
+        Assert.Equal("new lv8", Program.scene);
+    }
+
+    [Fact]
     public void ANewPlayerSeesOnlyStage1Open()
     {
         Program.Load("menu news");
