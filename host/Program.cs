@@ -96,10 +96,11 @@ public static class Program
         return (IEnumerator)unlocker.GetType().GetMethod("OnTriggerEnter2D").Invoke(unlocker, new object[] { other });
     }
 
-    static void Run(IEnumerator coroutine)
+    /// <summary>Runs the coroutine to its end, waiting out each WaitForSeconds when wait is set, then ends the frame.</summary>
+    public static void Run(IEnumerator coroutine, bool wait = true)
     {
         while (coroutine.MoveNext())
-            if (coroutine.Current is WaitForSeconds wait) Thread.Sleep((int)(wait.seconds * 1000));
+            if (wait && coroutine.Current is WaitForSeconds seconds) Thread.Sleep((int)(seconds.seconds * 1000));
         Frame();
     }
 }

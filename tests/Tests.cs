@@ -18,9 +18,7 @@ public class Tests
         for (int n = 1; n <= stages; n++)
         {
             Program.Load("new lv" + n);
-            IEnumerator coroutine = Program.Enter("Player");
-            while (coroutine.MoveNext()) { }
-            Program.Frame();
+            Program.Run(Program.Enter("Player"), false);
         }
     }
 
